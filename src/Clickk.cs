@@ -469,72 +469,71 @@ public class Clickk : MonoBehaviour {
 								Taverna.c1 = 1;
 				
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								// The same value, 1, is written on every hire rather than a
-								// running total.
-								PlayerPrefs.SetInt ("RabAll", 1);
+								// RabAll counts the workers hired.
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 2) {
 								Taverna.c2 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 3) {
 								Taverna.c3 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 4) {
 								Taverna.c4 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 5) {
 								Taverna.c5 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 6) {
 								Taverna.c6 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 7) {
 								Taverna.c7 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 8) {
 								Taverna.c8 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 9) {
 								Taverna.c9 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 						}
 	
 						if (Taverna.Nomer == 10) {
 								Taverna.c10 = 1;
 					
 						GlobalVars.Dolors -= Taverna.AStoimost - 7;
-								PlayerPrefs.SetInt ("RabAll", 1);
+								PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") + 1);
 			}
 						
 						// Taverna.Save2 is set whenever the player can afford the price, even if
@@ -561,7 +560,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c1 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--; Taverna.t1=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 					}
 			
 			if (Taverna.Nomer == 2) {
@@ -570,7 +569,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c2 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--; Taverna.t2=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 3) {
@@ -579,7 +578,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c3 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t3=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 4) {
@@ -588,7 +587,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c4 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t4=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 5) {
@@ -597,7 +596,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c5 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--; Taverna.t5=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 6) {
@@ -606,7 +605,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c6 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t6=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 7) {
@@ -615,7 +614,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c7 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t7=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 8) {
@@ -624,7 +623,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c8 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t8=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 9) {
@@ -633,7 +632,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c9 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--; Taverna.t9=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			
 			if (Taverna.Nomer == 10) {
@@ -642,7 +641,7 @@ public class Clickk : MonoBehaviour {
 				Taverna.c10 = 0;
 				GlobalVars.Dolors+=1000;
 				Shahta.Dohod--;Taverna.t10=0;
-				PlayerPrefs.SetInt ("RabAll", -1);
+				PlayerPrefs.SetInt ("RabAll", PlayerPrefs.GetInt ("RabAll") - 1);
 			}
 			Taverna.Save2 = true;
 			// Clears the fire-confirmation state set by t5.

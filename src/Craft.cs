@@ -57,6 +57,7 @@ public class Craft : MonoBehaviour {
         RingS = PlayerPrefs.GetInt("RingSmola");
         CepG = PlayerPrefs.GetInt("CepGold");
         CepS = PlayerPrefs.GetInt("CepSmola");
+        CraftAll = PlayerPrefs.GetInt("CraftAll");
         
         // While Clickk.x stays at 100 or 200 the timer keeps resetting to 3, so the pop-up stays
         // on. After x changes it hides about 3 s later.

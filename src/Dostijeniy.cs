@@ -85,7 +85,7 @@ public class Dostijeniy : MonoBehaviour {
 	/// </summary>
 	void Update () {
 
-		if (List >= 3)
+		if (List > 3)
 		{
 			List = 1;
 		}
