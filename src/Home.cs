@@ -138,27 +138,27 @@ public class Home : MonoBehaviour
             sh2.SetActive(true);
             sh2a.SetActive(false);
         }
-        if (ABlok >= 3000)
+        if (ALes >= 3000)
         {
             sh2.SetActive(false);
             sh2a.SetActive(true);
         }
-        if (ALes < 300)
+        if (AMetall < 300)
         {
             sh3.SetActive(true);
             sh3a.SetActive(false);
         }
-        if (ALes >= 2000)
+        if (AMetall >= 2000)
         {
             sh3.SetActive(false);
             sh3a.SetActive(true);
         }
-        if (ALes < 2000)
+        if (AMore < 2000)
         {
             sh4.SetActive(true);
             sh4a.SetActive(false);
         }
-        if (ALes >= 2000)
+        if (AMore >= 2000)
         {
             sh4.SetActive(false);
             sh4a.SetActive(true);
