@@ -89,6 +89,7 @@ public class GlobalVars : MonoBehaviour
 
             // The first juice timer is 207 seconds.
             TimerSok = 180 + 27;
+            PlayerPrefs.SetFloat("Sok", TimerSok);
 
 
 
