@@ -16,6 +16,8 @@ using UnityEngine;
 public static class Host
 {
     const float Kadr = 0.1f;
+    // A tap lasts one frame of a game running at 60 frames a second.
+    const float KadrTapa = 1f / 60;
 
     static readonly string[] Menu =
     {
@@ -89,9 +91,9 @@ public static class Host
         }
         foreach (MonoBehaviour m in scripts)
         {
-            Fill(m);
+            Fill(m, m.gameObject.name);
         }
-        Step();
+        Step(Kadr);
     }
 
     /// <summary>Runs one command and returns what it shows.</summary>
@@ -105,19 +107,20 @@ public static class Host
             GameObject go = Find(spec);
             if (go == null)
             {
+                // A button made here shares its placeholders with the other buttons of its kind.
                 MonoBehaviour m = Make(spec);
-                Fill(m);
+                Fill(m, m.GetType().Name);
                 go = m.gameObject;
             }
             Engine.Tap(go);
-            Step();
+            Step(KadrTapa);
         }
         if (words.Length > 1 && words[0] == "wait")
         {
             int frames = (int)Math.Round(float.Parse(words[1], CultureInfo.InvariantCulture) / Kadr);
             for (int i = 0; i < frames && !Application.quitRequested; i++)
             {
-                Step();
+                Step(Kadr);
             }
         }
         if (words.Length > 1 && words[0] == "show")
@@ -133,9 +136,9 @@ public static class Host
         return sb.ToString();
     }
 
-    static void Step()
+    static void Step(float deltaTime)
     {
-        Engine.Frame(Kadr);
+        Engine.Frame(deltaTime);
         if (Application.levelToLoad != null)
         {
             Load(Application.levelToLoad);
@@ -219,14 +222,14 @@ public static class Host
         return m;
     }
 
-    /// <summary>Gives every object, text, sprite and sound field a placeholder named after its owner.</summary>
-    static void Fill(MonoBehaviour m)
+    /// <summary>Gives every object, text, sprite and sound field a placeholder named owner.field.</summary>
+    static void Fill(MonoBehaviour m, string owner)
     {
         Type type = m.GetType();
         foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
         {
             string key = type.Name + "." + f.Name;
-            string name = m.gameObject.name + "." + f.Name;
+            string name = owner + "." + f.Name;
             int count = Razmer.ContainsKey(key) ? Razmer[key] : 1;
             if (key == "Craft.kirk")
             {
@@ -242,7 +245,8 @@ public static class Host
             }
             else if (f.FieldType == typeof(TextMesh))
             {
-                f.SetValue(m, new GameObject(name).AddComponent<TextMesh>());
+                GameObject go = Placeholder(name, key);
+                f.SetValue(m, go.GetComponent<TextMesh>() ?? go.AddComponent<TextMesh>());
             }
             else if (f.FieldType == typeof(GameObject[]))
             {
@@ -273,7 +277,12 @@ public static class Host
 
     static GameObject Placeholder(string name, string key)
     {
-        GameObject go = new GameObject(name);
+        GameObject go = Engine.Objects.Find(o => o.name == name);
+        if (go != null)
+        {
+            return go;
+        }
+        go = new GameObject(name);
         if (Polya.ContainsKey(key))
         {
             go.AddComponent(Polya[key]);
