@@ -62,6 +62,9 @@ public static class Host
         { "AnimKirk.Kirki", typeof(Animation) },
     };
 
+    // Pop-ups that start hidden.
+    static readonly HashSet<string> Skryty = new HashSet<string> { "KaisBonus.Prizi" };
+
     static readonly Dictionary<string, int> Razmer = new Dictionary<string, int>
     {
         { "Massig.Reklama", 17 }, { "KaisBonus.Prizi", 24 }, { "spKirk.id", 101 }, { "CretKuz.str", 3 },
@@ -283,6 +286,7 @@ public static class Host
             return go;
         }
         go = new GameObject(name);
+        go.SetActive(!Skryty.Contains(key));
         if (Polya.ContainsKey(key))
         {
             go.AddComponent(Polya[key]);
