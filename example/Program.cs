@@ -81,7 +81,7 @@ public static class Host
         PlayerPrefs.Save();
     }
 
-    /// <summary>Starts on the Menu scene with the progress saved in this folder.</summary>
+    /// <summary>Builds a scene's objects, statics and PlayerPrefs carried over, and runs its first frame.</summary>
     public static void Load(string scene)
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -103,10 +103,11 @@ public static class Host
     public static string Run(string line)
     {
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        string rest = words.Length > 1 ? line.Trim().Substring(words[0].Length).Trim() : "";
         StringBuilder sb = new StringBuilder();
         if (words.Length > 1 && words[0] == "click")
         {
-            string spec = line.Substring(line.IndexOf("click") + 6).Trim();
+            string spec = rest;
             GameObject go = Find(spec);
             if (go == null)
             {
@@ -130,7 +131,7 @@ public static class Host
         {
             foreach (GameObject go in Engine.Objects)
             {
-                if (go.name.StartsWith(words[1]))
+                if (go.name.StartsWith(rest))
                 {
                     sb.AppendLine(Show(go));
                 }
