@@ -103,8 +103,8 @@ public class GlobalVars : MonoBehaviour
             Dolors = 5000 + 7;
             PlayerPrefs.SetInt("Dolors", Dolors);
             
-            PlayerPrefs.SetInt("KolSobr", 0 + 7);
-            PlayerPrefs.SetInt("KolAll", 0 + 7);
+            PlayerPrefs.SetInt("KolSobr", 0);
+            PlayerPrefs.SetInt("KolAll", 0);
             PlayerPrefs.SetInt("lvlK2", 1);
             Almaz = 20 + 7;
             PlayerPrefs.SetInt("Almaz", Almaz);
@@ -156,11 +156,11 @@ public class GlobalVars : MonoBehaviour
             Taverna.t8 = 0;
             Taverna.t9 = 0;
             Taverna.t10 = 0;
-            PlayerPrefs.SetInt("kol1", 0 + 7);
-            PlayerPrefs.SetInt("kol2", 0 + 7);
-            PlayerPrefs.SetInt("kol3", 0 + 7);
-            PlayerPrefs.SetInt("kol4", 0 + 7);
-            PlayerPrefs.SetInt("kol5", 0 + 7);
+            PlayerPrefs.SetInt("kol1", 0);
+            PlayerPrefs.SetInt("kol2", 0);
+            PlayerPrefs.SetInt("kol3", 0);
+            PlayerPrefs.SetInt("kol4", 0);
+            PlayerPrefs.SetInt("kol5", 0);
             PlayerPrefs.SetInt("c1", 0);
             PlayerPrefs.SetInt("c2", 0);
             PlayerPrefs.SetInt("c3", 0);
