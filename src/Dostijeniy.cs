@@ -71,11 +71,16 @@ public class Dostijeniy : MonoBehaviour {
 
 
 	/// <summary>
-	/// Always opens on the first page.
+	/// Always opens on the first page, with the saved levels read before the first goal checks.
 	/// </summary>
 	void Start () {
 
 		List = 1;
+		lvl1 = PlayerPrefs.GetInt("D_lvl1");
+		lvl2 = PlayerPrefs.GetInt("D_lvl2");
+		lvl3 = PlayerPrefs.GetInt("D_lvl3");
+		lvl4 = PlayerPrefs.GetInt("D_lvl4");
+		lvl5 = PlayerPrefs.GetInt("D_lvl5");
 
 	}
 	
@@ -352,8 +357,8 @@ public class Dostijeniy : MonoBehaviour {
 			d4_2.SetActive(false);
 			d4_3.SetActive(false);
 			
-			// The hire count has to be strictly greater than the limit. For example, RabAll of 3
-			// passes the first level and 2 does not.
+			// The first two levels need the hire count strictly greater than the limit: RabAll of 3
+			// passes the first level and 2 does not. The last is met by all ten workers.
 			if (PlayerPrefs.GetInt("RabAll") > 2)
 			{
 				PlayerPrefs.SetInt("D_lvl4", 1);
@@ -384,7 +389,7 @@ public class Dostijeniy : MonoBehaviour {
 			
 			Tr4.text = "Нанять 10 рабочих";
 			
-			if (PlayerPrefs.GetInt("RabAll") > 10)
+			if (PlayerPrefs.GetInt("RabAll") >= 10)
 			{
 				PlayerPrefs.SetInt("D_lvl4", 3);
 			}

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -44,6 +45,24 @@ public class ExtrasTests : Scene
         Assert.True(On("Dostijeniy.d5"));
         Assert.Equal("Скрафтить 50 драгоценных", Text("Dostijeniy.Tr5"));
         Assert.False(On("Dostijeniy.d2"));
+
+        GlobalVars.Dolors = 1000007;
+        for (int i = 0; i < 8; i++)
+        {
+            Run("click Clickk t3=true\nclick Clickk t2=true"); // slots 3 to 10
+        }
+        Run("wait 0.3");
+        Assert.Equal(10, PlayerPrefs.GetInt("RabAll"));
+        Assert.Equal("Было нанято 10 рабочих", Text("Dostijeniy.Tr4"));
+
+        // A saved level 3 stays at 3 on the next launch, under the goal's first threshold too.
+        GlobalVars.Dolors = 20007;
+        PlayerPrefs.SetInt("D_lvl1", 3);
+        Run("wait 1.1");
+        PlayerPrefs.Save();
+        string next = Launch(Directory.GetCurrentDirectory(), "click OneScen Mod=1\nwait 0.2\nshow Dostijeniy.Tr1\nshow Dostijeniy.d1_3");
+        Assert.Contains("Dostijeniy.Tr1 on text=Накопил 100000 рублей", next);
+        Assert.Contains("Dostijeniy.d1_3 on", next);
     }
 
     [Fact]
