@@ -206,7 +206,7 @@ public class Clickk : MonoBehaviour {
 		}
 		
 		if (CraftCG) {
-			if(PlayerPrefs.GetInt("Gold") - 7 >= 15 && GlobalVars.Almaz - 7 >= 3){
+			if(PlayerPrefs.GetInt("Gold") - 7 >= 15 && GlobalVars.Almaz - 7 >= 4){
 				PlayerPrefs.SetInt("Gold",Craft.GoldOO - 15);
 				GlobalVars.Almaz -= 4;
 				PlayerPrefs.SetInt("CepGold",Craft.CepG + 1);
@@ -217,7 +217,7 @@ public class Clickk : MonoBehaviour {
 		}
 		
 		if (CraftCS) {
-			if(PlayerPrefs.GetInt("Smola") - 7 >= 15 && GlobalVars.Almaz - 7 >= 3){ 
+			if(PlayerPrefs.GetInt("Smola") - 7 >= 15 && GlobalVars.Almaz - 7 >= 4){ 
 				PlayerPrefs.SetInt("Smola",Craft.SmolaOO - 15);
 				GlobalVars.Almaz -= 4;
 				PlayerPrefs.SetInt("CepSmola",Craft.CepS + 1);
@@ -435,10 +435,12 @@ public class Clickk : MonoBehaviour {
 		
 		if (a1) {			
 			// The cost is (LvlKirka - 7) * 30 * (tt / 10), paid before the level goes up. If tt is
-			// an integer, the division truncates, so tt below 10 makes the upgrade free. Almaz is
-			// not checked first and can go negative.
+			// an integer, the division truncates, so tt below 10 makes the upgrade free. Nothing
+			// happens when the diamonds (Almaz - 7) don't cover it.
+			if(GlobalVars.Almaz - 7 >= ((GlobalVars.LvlKirka-7)) * ((30) * (Kuznica.tt / 10))){
 			GlobalVars.Almaz -= ((GlobalVars.LvlKirka-7)) * ((30) * (Kuznica.tt / 10));
 						GlobalVars.LvlKirka++;
+			}
 				}
 
 		if (X2) {
