@@ -65,10 +65,10 @@ public class GlobalVars : MonoBehaviour
         if (zahod == 0 || xxx == 0 || xi == true)
         {
 
-            PlayerPrefs.SetInt("GoldRab", 10);
-            // DeleteAll also wipes the GoldRab value written just above, so every key after this
-            // line is created from nothing.
+            // DeleteAll wipes the old save, so every key after this line is created from nothing,
+            // starting with the ten gold workers a new game gives.
             PlayerPrefs.DeleteAll();
+            PlayerPrefs.SetInt("GoldRab", 10);
             d = 0;
 
             KB2.lvl = 1;

@@ -14,6 +14,7 @@ public class MenuTests : Scene
         string first = Launch(folder, commands);
         Assert.Contains("GlobalVars Menu=true.Dolor on text=5000", first);
         Assert.Contains("GlobalVars Menu=true.Alm on text=20", first);
+        Assert.Contains("GlobalVars Menu=true.GRab on text=10", first);
         Assert.Contains("HudText.LevelPowerText on text=2", first); // pick level 1, double income on
         Assert.Contains("HudText.TimerX2Text on text=360", first);
         Assert.Contains("ProcessSok.Sok on text=207 сек", first);
