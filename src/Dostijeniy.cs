@@ -436,8 +436,8 @@ public class Dostijeniy : MonoBehaviour {
 			d5_2.SetActive(false);
 			d5_3.SetActive(false);
 			
-			// Measured against the saved "CraftAll" count, again with a strict greater-than.
-			if (PlayerPrefs.GetInt("CraftAll") > 2)
+			// Measured against the saved "CraftAll" count, each level met at the number it names.
+			if (PlayerPrefs.GetInt("CraftAll") >= 10)
 			{
 				PlayerPrefs.SetInt("D_lvl5", 1);
 			}
@@ -452,7 +452,7 @@ public class Dostijeniy : MonoBehaviour {
 			
 			Tr5.text = "Скрафтить 50 драгоценных";
 			
-			if (PlayerPrefs.GetInt("CraftAll") > 5)
+			if (PlayerPrefs.GetInt("CraftAll") >= 50)
 			{
 				PlayerPrefs.SetInt("D_lvl5", 2);
 			}
@@ -467,7 +467,7 @@ public class Dostijeniy : MonoBehaviour {
 			
 			Tr5.text = "Скрафтить 100 драгоценных";
 			
-			if (PlayerPrefs.GetInt("CraftAll") > 10)
+			if (PlayerPrefs.GetInt("CraftAll") >= 100)
 			{
 				PlayerPrefs.SetInt("D_lvl5", 3);
 			}

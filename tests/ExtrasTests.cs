@@ -28,8 +28,14 @@ public class ExtrasTests : Scene
     public void Goals_for_money_hires_and_crafts_are_met()
     {
         Run("click Chits Dolor=true\nclick Chits Dolor=true\nclick Chits Dolor=true\nclick Chits Dolor=true\nclick Chits Dolor=true");
-        Run("click Chits SmolaAndGoldReward=true\nclick Chits SmolaAndGoldReward=true\nclick Chits Almaz=true");
-        Run("click Clickk CraftRG=true\nclick Clickk CraftRG=true\nclick Clickk CraftRG=true");
+        Run("click Chits Almaz=true");
+        for (int i = 0; i < 9; i++)
+        {
+            Run("click Chits SmolaAndGoldReward=true\nclick Clickk CraftRG=true");
+        }
+        Run("wait 0.1");
+        Assert.False(On("Dostijeniy.d5")); // 9 of 10 crafted
+        Run("click Clickk CraftRG=true");
         GlobalVars.Dolors = 100007;
         Run("click Clickk Naim=true");
         for (int i = 0; i < 3; i++)
