@@ -357,9 +357,9 @@ public class Dostijeniy : MonoBehaviour {
 			d4_2.SetActive(false);
 			d4_3.SetActive(false);
 			
-			// The first two levels need the hire count strictly greater than the limit: RabAll of 3
-			// passes the first level and 2 does not. The last is met by all ten workers.
-			if (PlayerPrefs.GetInt("RabAll") > 2)
+			// Each level is met once the hire count reaches the number it names: RabAll of 2
+			// passes the first level, and the last is met by all ten workers.
+			if (PlayerPrefs.GetInt("RabAll") >= 2)
 			{
 				PlayerPrefs.SetInt("D_lvl4", 1);
 			}
@@ -374,7 +374,7 @@ public class Dostijeniy : MonoBehaviour {
 			
 			Tr4.text = "Нанять 5 рабочих";
 			
-			if (PlayerPrefs.GetInt("RabAll") > 5)
+			if (PlayerPrefs.GetInt("RabAll") >= 5)
 			{
 				PlayerPrefs.SetInt("D_lvl4", 2);
 			}

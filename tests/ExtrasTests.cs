@@ -41,6 +41,8 @@ public class ExtrasTests : Scene
         for (int i = 0; i < 3; i++)
         {
             Run("click Clickk t3=true\nclick Clickk t2=true");
+            if (i == 1)
+                Assert.Equal("Нанять 5 рабочих", Text("Dostijeniy.Tr4")); // 2 hired
         }
         Assert.Equal(3, PlayerPrefs.GetInt("RabAll"));
         Run("click Clickk t1=true\nclick Clickk t4=true\nwait 0.2");
