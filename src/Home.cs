@@ -143,7 +143,7 @@ public class Home : MonoBehaviour
             sh2.SetActive(false);
             sh2a.SetActive(true);
         }
-        if (AMetall < 300)
+        if (AMetall < 2000)
         {
             sh3.SetActive(true);
             sh3a.SetActive(false);

@@ -132,6 +132,12 @@ public class ExtrasTests : Scene
                 Assert.Equal(p != k, On("Home.sh" + (p + 1)));
             }
         }
+        PlayerPrefs.SetInt("HomeMetall", 2000);
+        Run("wait 0.2");
+        PlayerPrefs.SetInt("HomeMetall", 1000);
+        Run("wait 0.2");
+        Assert.True(On("Home.sh3"));
+        Assert.False(On("Home.sh3a"));
     }
 
     [Fact]
