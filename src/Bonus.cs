@@ -64,8 +64,8 @@ public GameObject Day7AltIcon;
         else
         {
             BonDay = Day;
+            BonDayX = 0;
         }
-        BonDayX = 0;
         BonDayN1 = false;
         BonDayN2 = false;
         BonDayN3 = false;
