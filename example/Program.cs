@@ -67,7 +67,7 @@ public static class Host
 
     static readonly Dictionary<string, int> Razmer = new Dictionary<string, int>
     {
-        { "Massig.Reklama", 17 }, { "KaisBonus.Prizi", 24 }, { "spKirk.id", 101 }, { "CretKuz.str", 3 },
+        { "Massig.Reklama", 17 }, { "KaisBonus.Prizi", 41 }, { "spKirk.id", 101 }, { "CretKuz.str", 3 },
     };
 
     public static void Main()

@@ -40,7 +40,7 @@ public class KaisBonus : MonoBehaviour {
             }
                if(TimerSek <= 0.5f && TimerMin <= 0){
                 Can = true;
-                Priz = Random.Range(1,25);
+                Priz = Random.Range(1,42);
                 // This sets the next wait, but the countdown only resumes after the chest is
                 // claimed.
                 TimerMin = BonusCount;

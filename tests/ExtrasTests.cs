@@ -182,7 +182,7 @@ public class ExtrasTests : Scene
         Assert.Equal("Забери", Text("KaisBonus.Timer"));
         Run("click KaisBonus");
         int shown = 0;
-        for (int i = 0; i < 24; i++)
+        for (int i = 0; i < 41; i++)
             shown += On("KaisBonus.Prizi[" + i + "]") ? 1 : 0;
         Assert.Equal(1, shown);
         Assert.Equal("3:00", Text("KaisBonus.Timer"));
