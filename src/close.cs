@@ -102,14 +102,15 @@ public class close : MonoBehaviour
 
 		}
 
-	// Clicking while hidden clears can. Clicking while shown counts a hint click and sets can.
+	// Clicking while hidden clears can. Clicking while shown counts a hint click and sets can;
+	// the HelpClose button counts none.
 	if (can2 == 1)
 	{
 		can = false;
 
 	}
 
-	if (can2 == 2)
+	if (can2 == 2 && HelpClose == false)
 	{
 
 		rr = rr + 1;
