@@ -205,7 +205,7 @@ public class GlobalVars : MonoBehaviour
             ProcessSok.Sobranno = PlayerPrefs.GetInt("KolSobr");
             ProcessSok.SobrannoAll = PlayerPrefs.GetInt("KolAll");
 
-            TimerSok = PlayerPrefs.GetFloat("Sok"); ;
+            TimerSok = PlayerPrefs.GetFloat("Sok");
 
             Rabochiy = PlayerPrefs.GetInt("AllRabochiy");
             TimerX2 = PlayerPrefs.GetFloat("X2");
@@ -222,7 +222,6 @@ public class GlobalVars : MonoBehaviour
             Timer = PlayerPrefs.GetFloat("Timer");
         }
 	}
-    int Dalam = 0;
     // Update is called once per frame
     void Update()
     {
