@@ -155,7 +155,7 @@ public class ProcessSok : MonoBehaviour
             // Clearing the flag limits each click to a single roll.
             sk = false;
         }
-        if (GlobalVars.Status == 11 & GlobalVars.Sok == false)
+        if (GlobalVars.Status == 11 && GlobalVars.Sok == false)
         {
             Vremy.SetActive(true);
         }
