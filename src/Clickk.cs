@@ -272,9 +272,9 @@ public class Clickk : MonoBehaviour {
 			Shahta.TimerSol += 5;
 			// The gain per tap is (LvlKirka - 7) times Shahta.x2; for example, LvlKirka 10 with x2
 			// = 2 gives 6 metres, 6 coal and 6 less MetrAlmaz.
-			GlobalVars.Metrov += 1 * (GlobalVars.LvlKirka-7) * Shahta.x2;
-			GlobalVars.Ugli += 1 * (GlobalVars.LvlKirka-7) * Shahta.x2;
-				Shahta.MetrAlmaz -= 1 * (GlobalVars.LvlKirka-7) * Shahta.x2;
+			GlobalVars.Metrov += (GlobalVars.LvlKirka-7) * Shahta.x2;
+			GlobalVars.Ugli += (GlobalVars.LvlKirka-7) * Shahta.x2;
+				Shahta.MetrAlmaz -= (GlobalVars.LvlKirka-7) * Shahta.x2;
 			// Resets Shahta's idle timer on every tap.
 			Shahta.Timer4 = 0;
 						Chastici.timer1 = 0.1f;
@@ -437,8 +437,8 @@ public class Clickk : MonoBehaviour {
 			// The cost is (LvlKirka - 7) * 30 * (tt / 10), paid before the level goes up. If tt is
 			// an integer, the division truncates, so tt below 10 makes the upgrade free. Nothing
 			// happens when the diamonds (Almaz - 7) don't cover it.
-			if(GlobalVars.Almaz - 7 >= ((GlobalVars.LvlKirka-7)) * ((30) * (Kuznica.tt / 10))){
-			GlobalVars.Almaz -= ((GlobalVars.LvlKirka-7)) * ((30) * (Kuznica.tt / 10));
+			if(GlobalVars.Almaz - 7 >= (GlobalVars.LvlKirka-7) * (30 * (Kuznica.tt / 10))){
+			GlobalVars.Almaz -= (GlobalVars.LvlKirka-7) * (30 * (Kuznica.tt / 10));
 						GlobalVars.LvlKirka++;
 			}
 				}
