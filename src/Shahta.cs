@@ -159,16 +159,16 @@ public class Shahta : MonoBehaviour
         // dropped.
         if (Timer > 1)
         {
-            GlobalVars.Ugli += Mathf.Round((myDohodUgol) * x2);
-            MetrAlmaz -= (myDohodAlmaz) * x2;
+            GlobalVars.Ugli += Mathf.Round(myDohodUgol * x2);
+            MetrAlmaz -= myDohodAlmaz * x2;
             Timer = 0;
         }
         if(Dohod<0)
         {
             Dohod = 0;
         }
-        Ugol.text = "" + Mathf.Round((myDohodUgol) * x2);
-        Almazz.text = "" + Mathf.Round((myDohodAlmaz) * x2);
-        Opitt.text = "" + (DohodOpit)*x2;
+        Ugol.text = "" + Mathf.Round(myDohodUgol * x2);
+        Almazz.text = "" + Mathf.Round(myDohodAlmaz * x2);
+        Opitt.text = "" + DohodOpit * x2;
     }
 }
