@@ -88,7 +88,7 @@ public class GlobalVars : MonoBehaviour
             PlayerPrefs.SetInt("Smola", 7);
 
             // The first juice timer is 207 seconds.
-            TimerSok = 180 + 27;
+            TimerSok = 207;
             PlayerPrefs.SetFloat("Sok", TimerSok);
 
 
