@@ -9,8 +9,6 @@ public class Help : MonoBehaviour
 {
 	public int Nomer;
 
-	private int Zatemnenie;
-
 	public GameObject Text;
 
 	public bool can;
@@ -34,9 +32,7 @@ public class Help : MonoBehaviour
 			can = false;
 		}
 
-		Zatemnenie = close.can2;
-
-		if (Zatemnenie == 2 && can3 == true)
+		if (close.can2 == 2 && can3 == true)
 		{
 			if (can == true)
 			{
