@@ -47,7 +47,7 @@ public class GlobalVars : MonoBehaviour
     public static int zahod = 0;
     public bool Save = true;
     public float TimSave = 0;
-    public static int oooil = 0;
+    public static int Otkazy = 0;
     public static int xxx;
     public static int d = 0;
     public static int d2 = 0;
@@ -227,7 +227,7 @@ public class GlobalVars : MonoBehaviour
     {
         // While more than 8 orders have been declined (kvClik No), an interstitial is requested on
         // every frame.
-        if (oooil > 8)
+        if (Otkazy > 8)
         {
 			clicktoloadinterstitial.OnnMouseDown();
         }

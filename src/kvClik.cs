@@ -51,7 +51,7 @@ public class kvClik : MonoBehaviour
         if (No)
         {
             PlayerPrefs.SetInt("Active_" + NomerLista, 0);
-            GlobalVars.oooil += 1;
+            GlobalVars.Otkazy += 1;
 
         }
         if (Game)

@@ -17,7 +17,7 @@ public abstract class Scene
         Directory.SetCurrentDirectory(Folder);
         PlayerPrefs.DeleteAll();
         Application.quitRequested = false;
-        GlobalVars.oooil = 0;
+        GlobalVars.Otkazy = 0;
         Host.Load("Menu");
     }
 
